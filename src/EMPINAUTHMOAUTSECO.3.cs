@@ -42,7 +42,7 @@ namespace empinauempin
 				ISessionManager sessionManager = (ISessionManager)(System.Web.HttpContext.Current.Session["SessionManager"]);
 				IDataBroker objBroker = sessionManager.GetDataBroker();
 				IScreenObjectLauncher objScreenLaunch = sessionManager.GetScreenObjectLauncher();
-				IMessageManager msgManager = sessionManager.GetMessageObject();
+				IMessage msgManager = sessionManager.GetMessageObject();
 				// The report manager and the context are both taken from the same context object,
 				// cast to different interfaces.
 				IReportManager repManager = (IReportManager)sessionManager.GetContextObject();

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Web;
 using System.Web.SessionState;
 
-using Ramco.VW.RT.Web;
 using Ramco.VW.RT.Web.Controls;
 using Plf.Ui.Ramco.Utility;
 

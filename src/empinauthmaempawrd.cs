@@ -726,7 +726,7 @@ namespace empinauempin
 			{
 				// Returns immediately with the extension's own status. The shared assignment of
 				// true after the switch is skipped.
-				bReturnStatus = oCE.ExecuteCETask(this, "empinauempin", "empinauthmaempawrd", sControlID, sEventDetails, out sTargetURL);	
+				bReturnStatus = oCE.ExecuteCETask(this, "empinauempin", "empinauthmaempawrd", sControlID, sEventDetails, ref sTargetURL);	
 				return bReturnStatus;
 			}
 			// With no control extensions, this event does nothing and still reports true.
@@ -738,7 +738,7 @@ namespace empinauempin
 				// The selected hidden key is stored as the dynamic event name before execution, so
 				// the link helper can read it from context.
 				this.SetContextValue("ICT_DYNAMIC_EVENTNAME",m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-				bReturnStatus = oDlink.ExecuteDynamicLinkTask( "empinauempin", "empinauthmaempawrd", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"),string.Empty, out sTargetURL);
+				bReturnStatus = oDlink.ExecuteDynamicLinkTask( "empinauempin", "empinauthmaempawrd", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"),string.Empty, ref sTargetURL);
 				return bReturnStatus;
 			}
 			break;
@@ -936,7 +936,7 @@ FillMessageObject("empinauthmaempawrd : PerformTask(sControlID = \"" + sControlI
 				XmlDocument xmlstatedoc = new XmlDocument();
 				ISessionManager objSMngr = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 				IContext objCtx = objSMngr.GetContextObject();
-				IAuthorizationInfo objAoInfo = objSMngr.GetAuthorizedInfoObject();				
+				IAuthorizedInfo objAoInfo = objSMngr.GetAuthorizedInfoObject();				
 				XmlElement nodeInfo = ownerDoc.CreateElement("ii");
 				nodeScreenInfo.AppendChild(nodeInfo);
 				// Marks the page status as "0" both in the response and in session context, before

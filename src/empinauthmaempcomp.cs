@@ -573,7 +573,7 @@ case "rvwrt_lctxt_ou":  return m_conrvwrt_lctxt_ou;
 					// the data subscriptions, because the subscriptions read those controls when
 					// the report screen launches.
 					mtdHandle = dBroker.SubscribeLink( "empinauempin", "empinauthmaempcomp", "ezreports", "ezreports", "12429");
-					oReportCtrl.PopulateReportParameter(this, "HRMSEMPIN", "empinauempin", "empinauthmaempcomp", sEventDetails, out sParamInValue, out sParamOutValue, out sReportPath);
+					oReportCtrl.PopulateReportParameter(this, "HRMSEMPIN", "empinauempin", "empinauthmaempcomp", sEventDetails, ref sParamInValue, ref sParamOutValue, ref sReportPath);
 					m_contxtreportid.SetControlValue( "txtreportid", sParamInValue );
 					m_contxtreportparamvalue.SetControlValue( "txtreportparamvalue", sParamOutValue );
 					m_contxtreportpath.SetControlValue( "txtreportpath", sReportPath );
@@ -610,7 +610,7 @@ case "rvwrt_lctxt_ou":  return m_conrvwrt_lctxt_ou;
 					// The control-extension task's own result is returned. Without control
 					// extensions, this event drops out of the switch and the method returns true
 					// with an empty target URL.
-					return oCE.ExecuteCETask(this, "empinauempin", "empinauthmaempcomp", sControlID, sEventDetails, out sTargetURL);
+					return oCE.ExecuteCETask(this, "empinauempin", "empinauthmaempcomp", sControlID, sEventDetails, ref sTargetURL);
 					}
 					break;
 					case "tskstdlink":
@@ -621,7 +621,7 @@ case "rvwrt_lctxt_ou":  return m_conrvwrt_lctxt_ou;
 						// comes from the keys loaded in GetScreenData. It is stored in context
 						// before the task runs.
 						this.SetContextValue("ICT_DYNAMIC_EVENTNAME", m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-						return oDlink.ExecuteDynamicLinkTask("empinauempin", "empinauthmaempcomp", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, out sTargetURL);
+						return oDlink.ExecuteDynamicLinkTask("empinauempin", "empinauthmaempcomp", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, ref sTargetURL);
 					}
 					break;
 				}

@@ -789,7 +789,7 @@ namespace empinauempin
 					case "tskstdclink":
 					sTargetURL = string.Empty;
 					if (bCE){
-					 return (oCE.ExecuteCETask(this, "empinauempin","empinauthmaempin1", sControlID, sEventDetails, out sTargetURL));
+					 return (oCE.ExecuteCETask(this, "empinauempin","empinauthmaempin1", sControlID, sEventDetails, ref sTargetURL));
 					}
 					// When control extensions are off, the event falls through and returns true
 					// with an empty target.
@@ -802,7 +802,7 @@ namespace empinauempin
 					// so the key and text lists filled in GetScreenData must stay aligned by
 					// index.
 					SetContextValue("ICT_DYNAMIC_EVENTNAME",m_conitk_select_link.GetControlValue("itk_select_link_hv")); //MTV2.0 Additional code Start
-					return (oDlink.ExecuteDynamicLinkTask("empinauempin","empinauthmaempin1", sControlID,m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, out sTargetURL));	 //MTV2.0 Additional code End
+					return (oDlink.ExecuteDynamicLinkTask("empinauempin","empinauthmaempin1", sControlID,m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, ref sTargetURL));	 //MTV2.0 Additional code End
 					}
 					// When dynamic links are off, the event falls through and returns true with an
 					// empty target.

@@ -1176,7 +1176,7 @@ m_conmlemployeedetails.SetColumnProperties("9", "editbox", "");
                 XmlDocument xmlDoc = new XmlDocument();
                 ISessionManager sesManager = ((ISessionManager)(System.Web.HttpContext.Current.Session["SessionManager"]));
                 IContext context = sesManager.GetContextObject();
-                IAuthorizationManager authMgr = sesManager.GetAuthorizedInfoObject();
+                IAuthorizedInfo authMgr = sesManager.GetAuthorizedInfoObject();
                 nodeII = doc.CreateElement("ii");
                 nodeScreenInfo.AppendChild(nodeII);
                 // Marks the page status as 0 both in the response and in session context.

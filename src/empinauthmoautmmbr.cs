@@ -1,11 +1,9 @@
 using Ramco.VW.RT.Web.Core;
-using Ramco.VW.RT.Web.DataDefinitions;
 using Ramco.VW.RT.Web.Controls;
 using System.Web;
 using System;
 using System.Xml;
 using System.Collections;
-using Ramco.VW.RT.Web;
 using Plf.Ui.Ramco.Utility;
 
 namespace empinauempin
@@ -739,7 +737,7 @@ namespace empinauempin
 				objContext.SetContextValue ( "SCT_LASTTASK_TYPE", "LINK" );
 				lTask = objDataBroker.SubscribeLink("empinauempin", "empinauthmoautmmbr", "ezreports", "ezreports","12429");
 				
-				oReportCtrl.PopulateReportParameter(this, "HRMSEMPIN", "empinauempin", "empinauthmoautmmbr", sEventDetails, out sReportId, out sParamValues, out sReportPath);
+				oReportCtrl.PopulateReportParameter(this, "HRMSEMPIN", "empinauempin", "empinauthmoautmmbr", sEventDetails, ref sReportId, ref sParamValues, ref sReportPath);
 				
 				// The report values are written into the controls before the data subscriptions,
 				// so the broker finds them when the report screen is launched.
@@ -786,7 +784,7 @@ namespace empinauempin
 				sTargetURL = string.Empty;
 				if (bCE)
 				{
-					return oCE.ExecuteCETask ( this, "empinauempin","empinauthmoautmmbr", sControlID, sEventDetails, out sTargetURL  );
+					return oCE.ExecuteCETask ( this, "empinauempin","empinauthmoautmmbr", sControlID, sEventDetails, ref sTargetURL  );
 				}				break;
 			case "tskstdlink":
 				sTargetURL = string.Empty;
@@ -796,7 +794,7 @@ namespace empinauempin
 					// item, not its visible text. This relies on the key and text pairing made
 					// when the list was filled in GetScreenData.
 					SetContextValue ("ICT_DYNAMIC_EVENTNAME", m_conitk_select_link.GetControlValue("itk_select_link_hv").ToString() );
-					return oDlink.ExecuteDynamicLinkTask ("empinauempin", "empinauthmoautmmbr", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv").ToString(), string.Empty, out sTargetURL  );
+					return oDlink.ExecuteDynamicLinkTask ("empinauempin", "empinauthmoautmmbr", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv").ToString(), string.Empty, ref sTargetURL  );
 				}				break;
 				}
 				// Event names that match no case end up here and count as success.
@@ -1353,7 +1351,7 @@ namespace empinauempin
 					{
 						string strXMLStateMsg=string.Empty;
 						MLLaunchState objMLLaunchState = new MLLaunchState();
-						strXMLStateMsg = objMLLaunchState.GetLaunchContent("HRMSEMPIN", "empinauempin", "empinauthmoautmmbr", sTabName);
+						strXMLStateMsg = objMLLaunchState.GetLaunchContent("HRMSEMPIN", "empinauempin", "empinauthmoautmmbr", sTabName, null);
 						objMLLaunchState.Clear();
 						// An empty or null launch content becomes an empty "st" element, so that
 						// element is always present. The glossary, icon and ddt elements are added
@@ -1366,7 +1364,7 @@ namespace empinauempin
                 		
                 		string strGlossaryMsg=string.Empty;
 						Glossary objGlossary = new Glossary();
-						strGlossaryMsg = objGlossary.GetGlossaryContent("HRMSEMPIN", "empinauempin", "empinauthmoautmmbr", sTabName, (string)objContext.GetContextValue("SCT_LOGINLANGID"));
+						strGlossaryMsg = objGlossary.GetGlossaryContent("HRMSEMPIN", "empinauempin", "empinauthmoautmmbr", sTabName, (string)objContext.GetContextValue("SCT_LOGINLANGID"), null);
 						objGlossary.Clear();
                 		if( !string.IsNullOrEmpty ( strGlossaryMsg ) )
                 		{

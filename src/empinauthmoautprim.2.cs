@@ -5,18 +5,7 @@ using System.Web.Caching;
 using System.Web;
 using Ramco.VW.RT.Web.Core;
 using Ramco.VW.RT.Web.Controls;
-using Ramco.VW.RT.Web.Common;
-using Ramco.VW.RT.Web.DataBase;
-using Ramco.VW.RT.Web.Messaging;
-using Ramco.VW.RT.Web.Utility;
-using Ramco.VW.RT.Web.Exceptions;
 using Plf.Ui.Ramco.Utility;
-using Ramco.VW.RT.Web.XSLTransform;
-using Ramco.VW.RT.Web;
-using Ramco.VW.RT.Web.Core.NG;
-using Ramco.VW.RT.Web.COM;
-using Ramco.VW.RT.Web.Libraries;
-using Ramco.VW.RT.Web.PerformanceMonitoring;
 namespace empinauempin
 {
 	#region Class empinauthmoautprim

@@ -5,7 +5,6 @@ namespace empinauempin
     using System;
     using System.Web;
     using Ramco.VW.RT.Web.Core;
-    using Plf.Ui.Ramco.Utility.HRMSEMPIN;
 	using System.Net.Mail;
 	using System.Net.NetworkInformation;
 
@@ -97,7 +96,7 @@ namespace empinauempin
             IDataBroker objDataBroker = objSessionmanager.GetDataBroker();
             IScreenObjectLauncher objScreenObjectLauncher = objSessionmanager.GetScreenObjectLauncher();
             //Obtaining the message object from the session manager
-            IMessageManager objMessageManager = objSessionmanager.GetMessageObject();
+            IMessage objMessageManager = objSessionmanager.GetMessageObject();
             //Obtaining the report object from the Session manager
             IReportManager objReportManager = (IReportManager)objSessionmanager.GetContextObject();
             IContext objContext = objSessionmanager.GetContextObject();

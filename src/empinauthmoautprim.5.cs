@@ -32,7 +32,7 @@ namespace empinauempin
 				layoutxml = new XmlDocument();
 
 				IContext ctxLocalContext;
-				IAuthorizedActivitiesAndOULists AAOULists;
+				IAuthorizedInfo AAOULists;
 
 				ISessionManager objSessionManager = (ISessionManager)(HttpContext.Current.Session["SessionManager"]);
 						

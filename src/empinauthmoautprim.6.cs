@@ -4,12 +4,10 @@ namespace empinauempin
 	using System.Xml;
 	using System.Xml.XPath;
 	using System.Web;
-	using Ramco.VW.RT.Web;
 	using Ramco.VW.RT.Web.Core;
 	using Plf.Ui.Ramco.Utility;
   using System.Web.Hosting;
   
-	[Serializable()]	
 	internal partial class empinauthmoautprim: Ramco.VW.RT.Web.Core.IILBO,Ramco.VW.RT.Web.Core.IContext
 	{
 		#region Generated Code

@@ -6,8 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Ramco.VW.RT.Web.Controls;
-using Ramco.VW.RT.Web.Grid;
-using Ramco.VW.RT.Web.Miscellaneous;
 using Ramco.VW.RT.Web.Core;
 using Plf.Ui.Ramco.Utility;
 

@@ -1318,7 +1318,7 @@ namespace empinauempin
             XmlElement nodeControlInfo;
 	        ISessionManager objSM = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 	        IContext context = objSM.GetContextObject();
-			IAuthorization oAuth = objSM.GetAuthorizedInfoObject();
+			IAuthorizedInfo oAuth = objSM.GetAuthorizedInfoObject();
 					
 			nodeInstanceInfo = xmlDoc.CreateElement("ii");
 			nodeScreenInfo.AppendChild(nodeInstanceInfo);

@@ -793,7 +793,7 @@ namespace empinauempin
 			oDataBroker = oSession.GetDataBroker();
 			IScreenObjectLauncher oWS = oSession.GetScreenObjectLauncher();
 			IMessage oErrObj = oSession.GetMessageObject();
-			IReportManager oReport = oSession.GetReportManager();
+			IReportManager oReport = (IReportManager)oSession.GetContextObject();
 			IContext oContext = oSession.GetContextObject();
 				switch(sEventName.ToLower())
 				{

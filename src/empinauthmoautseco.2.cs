@@ -1,7 +1,6 @@
 using System;
 using Ramco.VW.RT.Web.Core;
 using Ramco.VW.RT.Web.Controls;
-using Ramco.VW.RT.Web.Exceptions;
 using Plf.Ui.Ramco.Utility;
 using System.Runtime;
 using System.Web;

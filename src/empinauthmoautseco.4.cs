@@ -16,7 +16,7 @@ XmlDocument ownernode = nodeScreenInfo.OwnerDocument;
 XmlDocument xDoc = new XmlDocument();  
 ISessionManager sessionManager = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 IContext sctx = (IContext)sessionManager.GetContextObject();
-IAuthorizedActivitiesAndOULists itoObj = sessionManager.GetAuthorizedInfoObject();
+IAuthorizedInfo itoObj = sessionManager.GetAuthorizedInfoObject();
   
 XmlElement ii = ownernode.CreateElement("ii");
 nodeScreenInfo.AppendChild(ii);

@@ -6,17 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Ramco.VW.RT.Web.Core;
-using Ramco.VW.RT;
-using Ramco.VW.WEBPARTS;
-using Ramco.VW.ILBO;
-using Ramco.VW.WF;
-using Ramco.Services;
-using Ramco.Services.Interface;
-using Ramco.Services.InternalServices;
-using Ramco.Services.Logging;
-using Ramco.VW.WF.Interface;
-using System.Application.Controls;
-using Plf.Ui.Ramco.Utility.MetaData;
 
 namespace empinauempin
 {
@@ -45,7 +34,7 @@ namespace empinauempin
                 // InvalidCastException. A missing entry gives null, so the next line throws
                 // NullReferenceException. The catch block logs and rethrows each of these.
                 ISessionManager impliedManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
-                IDataAccess impliedDataAccess = impliedManager.GetContextObject();
+                IContext impliedDataAccess = impliedManager.GetContextObject();
                 // The ci element must be created by nodeScreenInfo's own document.
                 // XmlNode.AppendChild throws ArgumentException for a node that belongs to a
                 // different XmlDocument.

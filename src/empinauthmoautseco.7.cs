@@ -8,8 +8,7 @@ namespace empinauempin
     /// class is marked Serializable, so any field added to it must itself be serializable or be
     /// excluded, otherwise serializing an instance fails.
     /// </summary>
-    [Serializable]
-    internal class empinauthmoautseco : IILBO, IContext
+    internal partial class empinauthmoautseco : IILBO, IContext
     {
         /// <summary>
         /// Runs one back-end service for this screen, chosen by sServiceName. Each branch binds its

@@ -1,12 +1,7 @@
 using System;
 using System.Xml;
 using Ramco.VW.RT.Web.Core;
-using Ramco.VW.RT.Web.Fault;
 using Ramco.VW.RT.Web.Controls;
-using Ramco.VW.RT.Web.Reports;
-using Ramco.VW.RT.Web.Workflow;
-using Ramco.VW.RT.Web.DataProvider;
-using Ramco.VW.RT.Web.BackgroundTask;
 using System.Web;
 using System.Web.Caching;
 using System.Collections.Concurrent;

@@ -715,7 +715,7 @@ namespace empinauempin
 						{
 							// With no control extensions, the task counts as done and no URL is
 							// returned. The dynamic-link branch below behaves the same way.
-							bStatus = oCE.ExecuteCETask(this as IILBO, "empinauempin", "empinauthmoauttrcd", sControlID, sEventDetails, out sTargetURL);
+							bStatus = oCE.ExecuteCETask(this as IILBO, "empinauempin", "empinauthmoauttrcd", sControlID, sEventDetails, ref sTargetURL);
 						}
 						else
 							bStatus = true;
@@ -727,7 +727,7 @@ namespace empinauempin
 							// The chosen link is the hidden value of the link combo. It is also
 							// stored as the dynamic event name before the link task runs.
 							SetContextValue("ICT_DYNAMIC_EVENTNAME", m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-							bStatus = oDlink.ExecuteDynamicLinkTask("empinauempin", "empinauthmoauttrcd", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, out sTargetURL);
+							bStatus = oDlink.ExecuteDynamicLinkTask("empinauempin", "empinauthmoauttrcd", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, ref sTargetURL);
 						}
 						else
 							bStatus = true;

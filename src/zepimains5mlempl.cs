@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Caching;
 using Ramco.VW.RT.Web.Core;
 using Ramco.VW.RT.Web.Controls;
-using Plf.Ui;
 using Plf.Ui.Ramco.Utility;
 namespace empinauempin
 {
