@@ -8,7 +8,8 @@
 //   return [ITEM=VALUE ...]             return from a launched screen, with a lookup's picked values
 //   close ILBO                          close a screen
 // After each command it prints the screen XML, the target page, the messages and the requests
-// that reached the back end. A value with spaces is written in double quotes.
+// that reached the back end (values left empty are not printed). A value with spaces is written in
+// double quotes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -220,6 +221,14 @@ namespace empinauempin.Example
 
         static string Indented(XmlNode node)
         {
+            node = node.CloneNode(true);
+            foreach (XmlNode v in node.SelectNodes("//v[.=''] | //row/@*[.='']").Cast<XmlNode>().ToList())
+                if (v is XmlAttribute)
+                    ((XmlAttribute)v).OwnerElement.Attributes.Remove((XmlAttribute)v);
+                else
+                    v.ParentNode.RemoveChild(v);
+            foreach (XmlNode c in node.SelectNodes("//c[not(*)] | //r[not(*)]").Cast<XmlNode>().ToList())
+                c.ParentNode.RemoveChild(c);
             StringBuilder text = new StringBuilder();
             using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true }))
                 node.WriteTo(writer);
