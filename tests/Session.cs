@@ -1,4 +1,5 @@
 using System.IO;
+using System.Xml;
 using Xunit;
 using empinauempin.Example;
 
@@ -14,6 +15,21 @@ namespace empinauempin.Tests
             string sFile = Path.GetTempFileName();
             File.WriteAllText(sFile, "<backend>" + sBackend + "</backend>");
             return new Host(sFile);
+        }
+
+        /// <summary>A rendered value: of a control's view, or of a grid cell when a row is given.</summary>
+        public static string Value(XmlElement screen, string sControl, string sView, int nRow = 0)
+        {
+            string sPath = "ci/c[@n='" + sControl + "']/" + (nRow > 0 ? "r[@i='" + nRow + "']/" : "") + "v[@n='" + sView + "']";
+            XmlNode node = screen.SelectSingleNode(sPath);
+            return node == null ? null : node.InnerText;
+        }
+
+        /// <summary>A value of the last request of a service.</summary>
+        public static string Sent(Host host, string sService, string sSegment, string sItem, int nRow = 1)
+        {
+            XmlElement row = host.Session.Backend.LastRequest[sService].SelectSingleNode("segment[@name='" + sSegment + "']/row[" + nRow + "]") as XmlElement;
+            return row == null ? null : row.GetAttribute(sItem);
         }
     }
 }
