@@ -880,7 +880,7 @@ namespace empinauempin
                     // workplace code is not sent to this service.
                     serviceExecutor.SetServiceDataSource("hrworklocnlgdesc2", FlowAttribute.flowOut, "empinauthmoautseco", "cilboworkplace", "cilboworkplace", string.Empty); 
                     serviceExecutor.SetServiceDataSource("hrworkplacecd", FlowAttribute.flowOut, "empinauthmoautseco", "cilboworkplace", "hcilboworkplace", string.Empty); 
-                    serviceExecutor.SetServiceDataSource("hryearcd", FlowAttribute.flowInOut, "empinauthmoautseco", "cilboworkplace", "hcilboworkplace", string.Empty); 
+                    serviceExecutor.SetServiceDataSource("hryearcd", FlowAttribute.flowInOut, "empinauthmoautseco", "cilboworkexpunitcombo", "hcilboworkexpunitcombo", string.Empty); 
                     serviceExecutor.SetSegmentContext("le__hdrseg", "3", false, FlowAttribute.flowInOut, false); 
                     serviceExecutor.SetServiceDataSource("itk_date_01", FlowAttribute.flowInOut, "empinauthmoautseco", "itk_date_01", "itk_date_01", string.Empty); 
                     serviceExecutor.SetServiceDataSource("itk_date_02", FlowAttribute.flowInOut, "empinauthmoautseco", "itk_date_02", "itk_date_02", string.Empty); 
