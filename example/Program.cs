@@ -49,6 +49,8 @@ namespace empinauempin.Example
         /// <summary>The target page of the last task, if it launched one.</summary>
         public string TargetURL { get; private set; }
         public bool TaskResult { get; private set; }
+        /// <summary>The values that the last task's launch carried, by data item name.</summary>
+        public Dictionary<string, string> Carried { get; private set; }
 
         /// <summary>Opens a screen as the menu, the workflow inbox or a launch does.</summary>
         public XmlElement Open(string sILBO, string sLinkID = null, IDictionary<string, string> items = null)
@@ -139,6 +141,7 @@ namespace empinauempin.Example
             TaskResult = Screen.PerformTask(sControl, sEvent, sDetails, out sURL);
             TargetURL = sURL;
             DataBroker.Link link = Session.Broker.LastLaunch;
+            Carried = link == null ? null : Session.Broker.Carried(link);
             if (!string.IsNullOrEmpty(sURL) && sURL.StartsWith(ActivityName + "_"))
                 return Open(sURL.Substring(ActivityName.Length + 1).Replace(".htm", string.Empty));
             if (!string.IsNullOrEmpty(sURL))
@@ -186,6 +189,7 @@ namespace empinauempin.Example
             StringBuilder output = new StringBuilder("> " + sLine + "\n");
             XmlElement shown = null;
             TargetURL = null;
+            Carried = null;
             try
             {
                 switch (w[0])
@@ -208,6 +212,8 @@ namespace empinauempin.Example
             }
             if (!string.IsNullOrEmpty(TargetURL))
                 output.Append("target: " + TargetURL + "\n");
+            if (Carried != null)
+                output.Append("carries: " + string.Join(", ", Carried.Select(c => c.Key + "=" + c.Value)) + "\n");
             if (shown != null)
                 output.Append("screen " + Current + ":\n" + Indented(shown) + "\n");
             foreach (string[] m in Session.Messages.Entries)

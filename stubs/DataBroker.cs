@@ -85,6 +85,15 @@ namespace Ramco.VW.RT.Web.Core
                 target.SetDataItem(link.ID, item.Name, 1, item.Value ?? Read(link, item));
         }
 
+        /// <summary>The values that a link carries now, by data item name.</summary>
+        public Dictionary<string, string> Carried(Link link)
+        {
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            foreach (Item item in link.Items)
+                values[item.Name] = item.Value ?? Read(link, item);
+            return values;
+        }
+
         /// <summary>
         /// Return from a launched target: its answers (or, from outside this activity, the values
         /// handed in by data item name) go back into the source's bound controls.
