@@ -9,7 +9,7 @@
 //   close ILBO                          close a screen
 // After each command it prints the screen XML, the target page, the messages and the requests
 // that reached the back end (values left empty are not printed). A value with spaces is written in
-// double quotes.
+// double quotes (ITEM="a value" too).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -142,6 +142,7 @@ namespace empinauempin.Example
             TargetURL = sURL;
             DataBroker.Link link = Session.Broker.LastLaunch;
             Carried = link == null ? null : Session.Broker.Carried(link);
+            outside = null;
             if (!string.IsNullOrEmpty(sURL) && sURL.StartsWith(ActivityName + "_"))
                 return Open(sURL.Substring(ActivityName.Length + 1).Replace(".htm", string.Empty));
             if (!string.IsNullOrEmpty(sURL))
@@ -182,8 +183,7 @@ namespace empinauempin.Example
         /// <summary>Runs one command line and tells what came of it.</summary>
         public string Execute(string sLine)
         {
-            List<string> w = Regex.Matches(sLine, "\"([^\"]*)\"|(\\S+)").Cast<Match>()
-                .Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value).ToList();
+            List<string> w = Regex.Matches(sLine, "(?:[^\\s\"]+|\"[^\"]*\")+").Cast<Match>().Select(m => m.Value.Replace("\"", string.Empty)).ToList();
             if (w.Count == 0 || w[0].StartsWith("#"))
                 return string.Empty;
             StringBuilder output = new StringBuilder("> " + sLine + "\n");
@@ -212,7 +212,7 @@ namespace empinauempin.Example
             }
             if (!string.IsNullOrEmpty(TargetURL))
                 output.Append("target: " + TargetURL + "\n");
-            if (Carried != null)
+            if (Carried != null && Carried.Count > 0)
                 output.Append("carries: " + string.Join(", ", Carried.Select(c => c.Key + "=" + c.Value)) + "\n");
             if (shown != null)
                 output.Append("screen " + Current + ":\n" + Indented(shown) + "\n");
