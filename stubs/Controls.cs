@@ -19,7 +19,6 @@ namespace Ramco.VW.RT.Web.Controls
         readonly Dictionary<string, object> context = new Dictionary<string, object>();
 
         public string Identity { get; private set; }
-        public ControlType Type { get; private set; }
 
         /// <summary>True for a grid, whose values are kept per row.</summary>
         protected virtual bool IsGrid { get { return false; } }
@@ -27,7 +26,6 @@ namespace Ramco.VW.RT.Web.Controls
         public void SetIdentity(string sIdentity, ControlType eType)
         {
             Identity = sIdentity;
-            Type = eType;
         }
 
         public void AddView(string sView, bool bVisible, string sDataType, string sFormat, string sPrecision)
@@ -103,13 +101,13 @@ namespace Ramco.VW.RT.Web.Controls
             lists.Remove(sView);
         }
 
-        public long ListCount(string sView)
+        protected long ListCount(string sView)
         {
             SortedDictionary<long, string> items;
             return lists.TryGetValue(sView, out items) ? items.Count : 0;
         }
 
-        public string ListItem(string sView, long nIndex)
+        protected string ListItem(string sView, long nIndex)
         {
             SortedDictionary<long, string> items;
             string sValue;
