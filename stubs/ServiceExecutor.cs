@@ -91,6 +91,8 @@ namespace Ramco.VW.RT.Web.Core
                 if (replySeg == null)
                     continue;
                 List<XmlElement> rows = replySeg.SelectNodes("row").Cast<XmlElement>().ToList();
+                if (!seg.Fill && !seg.Multi)
+                    rows = rows.Take(1).ToList();
                 foreach (Binding b in seg.Bindings)
                 {
                     Control control = ControlOf(b);
@@ -102,7 +104,7 @@ namespace Ramco.VW.RT.Web.Core
                 foreach (Binding b in seg.Bindings)
                 {
                     Control control = ControlOf(b);
-                    for (int i = 0; i < (seg.Fill || seg.Multi ? rows.Count : Math.Min(1, rows.Count)); i++)
+                    for (int i = 0; i < rows.Count; i++)
                     {
                         if (!rows[i].HasAttribute(b.Item))
                             continue;
