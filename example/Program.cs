@@ -141,7 +141,7 @@ namespace empinauempin.Example
             TaskResult = Screen.PerformTask(sControl, sEvent, sDetails, out sURL);
             TargetURL = sURL;
             DataBroker.Link link = Session.Broker.LastLaunch;
-            Carried = link == null ? null : Session.Broker.Carried(link);
+            Carried = link == null || string.IsNullOrEmpty(sURL) ? null : Session.Broker.Carried(link);
             outside = null;
             if (!string.IsNullOrEmpty(sURL) && sURL.StartsWith(ActivityName + "_"))
                 return Open(sURL.Substring(ActivityName.Length + 1).Replace(".htm", string.Empty));

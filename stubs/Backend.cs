@@ -3,6 +3,7 @@
 // Data file:
 //   <backend>
 //     <service name="SVC"><segment name="SEG"><row ITEM="value" .../></segment></service>
+//     <service name="SVC" when="ITEM=VALUE">...</service>  answers only a request that sends ITEM with VALUE
 //     <service name="SVC"><error id="NUMBER">message</error></service>
 //     <dlink ilbo="ILBO" key="KEY" caption="TEXT" activity="ACT" target="ILBO" link="ID"/>  dynamic link
 //     <ce ilbo="ILBO" key="KEY" caption="TEXT" activity="ACT" target="ILBO" link="ID"/>     control extension
@@ -29,14 +30,24 @@ namespace Ramco.VW.RT.Web.Core
             data.Load(sFile);
         }
 
-        /// <summary>Takes a request and answers the service's entry of the data file, or null if it has none.</summary>
+        /// <summary>Takes a request and answers the service's first entry whose "when" the request meets,
+        /// else its entry without "when", or null if it has none.</summary>
         public XmlElement Call(XmlElement request)
         {
             string sService = request.GetAttribute("service");
             LastRequest[sService] = request;
             Received.Add(request);
-            return (XmlElement)data.DocumentElement.SelectNodes("service").Cast<XmlElement>()
-                .FirstOrDefault(s => string.Equals(s.GetAttribute("name"), sService, StringComparison.OrdinalIgnoreCase));
+            List<XmlElement> entries = data.DocumentElement.SelectNodes("service").Cast<XmlElement>()
+                .Where(s => string.Equals(s.GetAttribute("name"), sService, StringComparison.OrdinalIgnoreCase)).ToList();
+            return entries.FirstOrDefault(s => s.HasAttribute("when") && Meets(request, s.GetAttribute("when")))
+                ?? entries.FirstOrDefault(s => !s.HasAttribute("when"));
+        }
+
+        static bool Meets(XmlElement request, string sWhen)
+        {
+            string[] when = sWhen.Split(new[] { '=' }, 2);
+            return request.SelectNodes("segment/row").Cast<XmlElement>()
+                .Any(row => row.HasAttribute(when[0]) && row.GetAttribute(when[0]) == when[1]);
         }
 
         /// <summary>The dynamic links ("dlink") or control extensions ("ce") configured for a screen.</summary>

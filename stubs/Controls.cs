@@ -81,11 +81,11 @@ namespace Ramco.VW.RT.Web.Controls
             }
         }
 
-        /// <summary>Empties the rows of a grid before a reply fills them.</summary>
-        public void ClearRows()
+        /// <summary>Empties a grid column in every row before a reply fills it.</summary>
+        public void ClearColumn(string sView)
         {
             if (IsGrid)
-                values.Clear();
+                values.Remove(sView);
         }
 
         public void SetListItem(string sView, long nIndex, string sValue)

@@ -1,7 +1,8 @@
 // STAND-IN: the runtime's service executor, written only from how src/ calls it. A call binds
 // data items to controls segment by segment; ExecuteService sends every bound value (all rows of a
 // multi-instance segment) to the back end and writes every data item of the reply into its bound
-// control: rows for a multi-instance segment, list items for a list-filling segment, else the
+// control: rows for a multi-instance segment (the grid columns that the reply names are replaced
+// in every row, the others keep their values), list items for a list-filling segment, else the
 // single value. The flow names carry no meaning here.
 using System;
 using System.Collections.Generic;
@@ -98,8 +99,8 @@ namespace Ramco.VW.RT.Web.Core
                     Control control = ControlOf(b);
                     if (seg.Fill)
                         control.ClearList(b.View);
-                    else if (seg.Multi)
-                        control.ClearRows();
+                    else if (seg.Multi && rows.Any(r => r.HasAttribute(b.Item)))
+                        control.ClearColumn(b.View);
                 }
                 foreach (Binding b in seg.Bindings)
                 {

@@ -29,6 +29,33 @@ namespace empinauempin.Tests
         }
 
         [Fact]
+        public void AReplyReplacesOnlyTheGridColumnsItNames()
+        {
+            var host = Start("<service name='ei_aasc_srv_fews'><segment name='gd1_msre'>" +
+                "<row hrcomp_codelong='C-1' hrweightage1='50.00' hrreqstatus1='Pending'/><row hrcomp_codelong='C-2' hrreqstatus1='Pending'/></segment></service>" +
+                "<service name='ei_aasc_srv_autws'><segment name='grid1_msre'><row hrreqstatus1='Authorized'/></segment></service>");
+            host.Open("empinauthmoautcomp");
+            host.Set("mlcompetencydetails", "4", "60.00", 1);
+            XmlElement task = host.Task("x", "empinzaeintaac1");
+            Assert.Equal("Authorized", Value(task, "mlcompetencydetails", "8", 1));
+            Assert.Equal("", Value(task, "mlcompetencydetails", "8", 2));
+            Assert.Equal("60.00", Value(task, "mlcompetencydetails", "4", 1));
+            Assert.Equal("C-2", Value(task, "mlcompetencydetails", "1", 2));
+        }
+
+        [Fact]
+        public void AServiceAnswersItsEntryWhoseWhenTheRequestMeetsElseTheOneWithout()
+        {
+            var host = Start("<service name='ei_sau1_srv_uiws' when='hrouinstance1=2'><segment name='hsg'><row hrawddetnoofrec='5'/></segment></service>" +
+                "<service name='ei_sau1_srv_uiws'><segment name='hsg'><row hrawddetnoofrec='1'/></segment></service>");
+            host.Open("empinauthepselem1");
+            host.Set("cilboemploymentunit", "hcilboemploymentunit", "2");
+            Assert.Equal("5", Value(host.Task("cilboemploymentunit", "empinzaeinueou"), "cilbonoofawarddetails", "cilbonoofawarddetails"));
+            host.Set("cilboemploymentunit", "hcilboemploymentunit", "3");
+            Assert.Equal("1", Value(host.Task("cilboemploymentunit", "empinzaeinueou"), "cilbonoofawarddetails", "cilbonoofawarddetails"));
+        }
+
+        [Fact]
         public void AListFillingSegmentFillsTheComboListInOrder()
         {
             var host = Start("<service name='ei_sau1_srv_in'><segment name='cbeu_cbsg'>" +
