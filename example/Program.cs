@@ -1,7 +1,7 @@
 // The example host: does the web runtime's part for the activity and no more. It puts an
 // HttpContext with a session under HttpContext.Current, stores the stand-in session manager in it,
 // creates the activity and drives its screens from commands read from standard input, one a line:
-//   open ILBO [LINKID ITEM=VALUE ...]   open a screen, optionally with inbound link data
+//   open ILBO [LINKID ITEM=VALUE ...]   open a screen from its reset controls, optionally with inbound link data
 //   set CONTROL VIEW VALUE [ROW]        set a value, posted with the next task
 //   select GRID ROW                     select a grid row, posted with the next task
 //   task CONTROL EVENT [DETAILS]        run a task
@@ -61,6 +61,7 @@ namespace empinauempin.Example
             screens.Remove(sILBO);
             screens.Add(sILBO);
             posted.Clear();
+            screen.ResetControls();
             screen.PreProcess1();
             screen.PreProcess2();
             screen.PreProcess3();

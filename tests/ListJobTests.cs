@@ -87,6 +87,21 @@ namespace empinauempin.Tests
         }
 
         [Fact]
+        public void AListOpenedAgainForAUnitWithNoRequestsShowsNoRows()
+        {
+            var host = Start(EntryData("ei_sau1_srv_fews", 10) + ListData("ei_sau9_srv_fews") +
+                "<service name='ei_sau9_srv_fews' when='hrhdnouid=2'/>" +
+                "<service name='ei_sau1_srv_uiws'><segment name='hsg'><row hrouid='2'/></segment></service>");
+            host.Open("empinauthepselem1");
+            Assert.Equal("E1", Value(host.Task("x", "empinzaeinlsec2"), "mlemployeedetails", "1", 1));
+            host.Open("empinauthepselem1");
+            host.Task("cilboemploymentunit", "empinzaeinueou");
+            XmlElement list = host.Task("x", "empinzaeinlsec2");
+            Assert.Equal("2", Sent(host, "ei_sau9_srv_fews", "hsg", "hrhdnouid"));
+            Assert.Null(Value(list, "mlemployeedetails", "1", 1));
+        }
+
+        [Fact]
         public void EachListOpensFromTheWorkflowInbox()
         {
             var host = Start();
