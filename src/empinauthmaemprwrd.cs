@@ -977,7 +977,7 @@ if(sTabName == string.Empty)
 ii.SetAttribute("at",(string)GetContextValue("ICT_ACTIVE_TAB"));
 // The help type is latched once. If the last task was help, this screen has a parent, and no type
 // is stored yet, the stored type becomes HELP.
-if((string)ctx.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && ctx.GetContextValue("ICT_HELPTASK_TYPE") == null)
+if((string)ctx.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && GetContextValue("ICT_HELPTASK_TYPE") == null)
 {
 SetContextValue("ICT_HELPTASK_TYPE",ctx.GetContextValue("SCT_LASTTASK_TYPE"));
 }
