@@ -388,15 +388,14 @@ namespace empinauempin
 
 						objDataBroker.SubscribeData( lnlink, "csou", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "txtcsou", "txtcsou");
 						// Employment unit goes out to the hierarchy help, while the chain code,
-						// chain description and short description come back from it; the short
-						// description is sent out twice, from cilbohierarchyshortdesc and from
-						// hdnhierchyshortdesc.
+						// chain description and short description come back from it; the hidden
+						// short description is sent out from hdnhierchyshortdesc.
 						objDataBroker.SubscribeData( lnlink, "employmentunit", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "cilboemploymentunit", "cilboemploymentunit");
 						objDataBroker.SubscribeData( lnlink, "guid", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "hdnguid", "hdnguid");
 						objDataBroker.SubscribeData( lnlink, "hdnhrchyshortdesc", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "hdnhierchyshortdesc", "hdnhierchyshortdesc");
 						objDataBroker.SubscribeData( lnlink, "hrchychaincode", FlowAttribute.FLW_INPUT, false, "empinauthmoautprim", "cilbohierarchychain", "cilbohierarchychain");
 						objDataBroker.SubscribeData( lnlink, "hrchychaindesc", FlowAttribute.FLW_INPUT, false, "empinauthmoautprim", "cilbohierarchychaindesc", "cilbohierarchychaindesc");
-						objDataBroker.SubscribeData( lnlink, "hrchyshortdesc", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "cilbohierarchyshortdesc", "cilbohierarchyshortdesc");
+						objDataBroker.SubscribeData( lnlink, "hrchyshortdesc", FlowAttribute.FLW_INPUT, false, "empinauthmoautprim", "cilbohierarchyshortdesc", "cilbohierarchyshortdesc");
 						objDataBroker.SubscribeData( lnlink, "ouid", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "hdnorgunitid", "hdnorgunitid");
 						objDataBroker.SubscribeData( lnlink, "text1", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "hdntextcontrol1", "hdntextcontrol1");
 						objDataBroker.SubscribeData( lnlink, "text2", FlowAttribute.FLW_OUTPUT, false, "empinauthmoautprim", "hdntextcontrol2", "hdntextcontrol2");
