@@ -75,7 +75,7 @@ namespace empinauempin {
                     _oServiceExecutor.SetServiceDataSource("hrdoj", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilbodateofjoining", "cilbodateofjoining", string.Empty);
                     _oServiceExecutor.SetServiceDataSource("hreffectivefrom", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilboeffectivefromdate", "cilboeffectivefromdate", string.Empty);
                     _oServiceExecutor.SetServiceDataSource("hreffectiveto", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilboeffectivetodate", "cilboeffectivetodate", string.Empty);
-                    _oServiceExecutor.SetServiceDataSource("hreffectotime", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilboeffectivetotime", "cilboeffectivetotime", string.Empty);
+                    _oServiceExecutor.SetServiceDataSource("hrefftotime", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilboeffectivetotime", "cilboeffectivetotime", string.Empty);
                     _oServiceExecutor.SetServiceDataSource("hrefffromtime", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilboeffectivefromtime", "cilboeffectivefromtime", string.Empty);
                     _oServiceExecutor.SetServiceDataSource("hremployeecode", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilboempcode", "cilboempcode", string.Empty);
                     _oServiceExecutor.SetServiceDataSource("hremployeename", Ramco.VW.RT.Web.Core.FlowAttribute.Const, "empinauthmoautprim", "cilboempname", "cilboempname", string.Empty);
