@@ -1331,7 +1331,7 @@ namespace empinauempin
 				// The help marker is copied into this screen's own context only once. That happens
 				// when the last task was a help task, a parent screen is recorded and no help type
 				// has been set yet. After that the screen keeps its value until it is overwritten.
-				if((string)context.GetContextValue("SCT_LASTTASK_TYPE")== "HELP" && GetContextValue("ICT_PARENTILBO")!=null && context.GetContextValue("ICT_HELPTASK_TYPE")==null)
+				if((string)context.GetContextValue("SCT_LASTTASK_TYPE")== "HELP" && GetContextValue("ICT_PARENTILBO")!=null && GetContextValue("ICT_HELPTASK_TYPE")==null)
 				{
 					SetContextValue("ICT_HELPTASK_TYPE",context.GetContextValue("SCT_LASTTASK_TYPE"));
 				}
