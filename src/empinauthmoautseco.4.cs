@@ -31,7 +31,7 @@ ii.SetAttribute("at",(string)GetContextValue("ICT_ACTIVE_TAB"));
 // A help task type is inherited only once, and only when this screen has a parent screen and has
 // no help type of its own yet. This keeps a later refresh of the same screen from picking up a
 // stale session value.
-if((string)sctx.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && sctx.GetContextValue("ICT_HELPTASK_TYPE") == null)
+if((string)sctx.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && GetContextValue("ICT_HELPTASK_TYPE") == null)
 	{
 	SetContextValue ("ICT_HELPTASK_TYPE", sctx.GetContextValue("SCT_LASTTASK_TYPE"));
 	}
