@@ -1544,6 +1544,7 @@ namespace empinauempin
 					serviceExecutor.SetServiceDataSource("hrcurrency1", FlowAttribute.Value, "empinauthmoauttrcd", "mlemployeedetails", "5", string.Empty);
 					serviceExecutor.SetServiceDataSource("hrmiltassignfrom", FlowAttribute.Value, "empinauthmoauttrcd", "mlemployeedetails", "3", string.Empty);
 					serviceExecutor.SetServiceDataSource("hrmiltassignto", FlowAttribute.Value, "empinauthmoauttrcd", "mlemployeedetails", "4", string.Empty);
+					serviceExecutor.SetServiceDataSource("hrpteperiod", FlowAttribute.Value, "empinauthmoauttrcd", "mlemployeedetails", "2", string.Empty);
 					serviceExecutor.SetServiceDataSource("hrreqstatus1", FlowAttribute.Value, "empinauthmoauttrcd", "mlemployeedetails", "9", string.Empty);
 					serviceExecutor.SetServiceDataSource("hrsecdep1", FlowAttribute.Value, "empinauthmoauttrcd", "mlemployeedetails", "7", "SALARY");
 					serviceExecutor.SetServiceDataSource("hrsourceremarks", FlowAttribute.Value, "empinauthmoauttrcd", "mlemployeedetails", "8", string.Empty);
