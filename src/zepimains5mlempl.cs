@@ -967,6 +967,7 @@ public IGlobalVariable GetVariable( string sVariable)
 						eleILBOInfo.SetAttribute("ivsp", (string)GetContextValue("ICT_ILBOVSP"));
 						SetContextValue("ICT_ILBOVSP", "0");
 						m_conc1.RenderAsXML(RenderType.Form,eleControl);
+						m_conc12.RenderAsXML(RenderType.Form,eleControl);
 						m_conc13.RenderAsXML(RenderType.Form,eleControl);
 						m_conc14.RenderAsXML(RenderType.Form,eleControl);
 						m_conc15.RenderAsXML(RenderType.Form,eleControl);
