@@ -989,8 +989,8 @@ internal class empinauthmaempqual : Ramco.VW.RT.Web.Core.IILBO, Ramco.VW.RT.Web.
 			{
 				oIsRootNode.SetAttribute("at",(string) GetContextValue("ICT_ACTIVE_TAB"));
 				// HELP is recorded only when the last task was a help launch, this screen has a
-				// parent, and the session holds no help type yet.
-				if( (string) context.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && context.GetContextValue("ICT_HELPTASK_TYPE")==null)
+				// parent, and this screen holds no help type yet.
+				if( (string) context.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && GetContextValue("ICT_HELPTASK_TYPE")==null)
 				{
 					SetContextValue("ICT_HELPTASK_TYPE", (string)context.GetContextValue("SCT_LASTTASK_TYPE"));
 				}

@@ -1156,7 +1156,7 @@ namespace empinauempin
 					nodeTabInfo.SetAttribute("at",(string)GetContextValue("ICT_ACTIVE_TAB"));
 					// The help task type is captured only once, when arriving from a help launch
 					// with a parent screen. Later refreshes keep the first value.
-					if(("HELP".Equals((string)objContext.GetContextValue("SCT_LASTTASK_TYPE"))) && GetContextValue("ICT_PARENTILBO") != null && (objContext.GetContextValue("ICT_HELPTASK_TYPE")==null) )
+					if(("HELP".Equals((string)objContext.GetContextValue("SCT_LASTTASK_TYPE"))) && GetContextValue("ICT_PARENTILBO") != null && (GetContextValue("ICT_HELPTASK_TYPE")==null) )
 					{
 						SetContextValue("ICT_HELPTASK_TYPE",objContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}

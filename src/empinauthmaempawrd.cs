@@ -949,7 +949,7 @@ FillMessageObject("empinauthmaempawrd : PerformTask(sControlID = \"" + sControlI
 					// A help launch is remembered in this screen's own context the first time, so
 					// later refreshes keep reporting "HELP". SCT_LASTTASK_TYPE is then cleared so
 					// other screens do not inherit it.
-					if((string)objCtx.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && objCtx.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if((string)objCtx.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && GetContextValue("ICT_HELPTASK_TYPE") == null)
 					{
 						SetContextValue("ICT_HELPTASK_TYPE",objCtx.GetContextValue("SCT_LASTTASK_TYPE"));
 					}

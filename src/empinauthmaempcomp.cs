@@ -842,8 +842,8 @@ case "plfrt_glv_ctrlpublish" : plfrt_glv_ctrlpublish.UpdateControlData( nodeCont
 					elementScreenInfo.SetAttribute( "at", (string)this.GetContextValue( "ICT_ACTIVE_TAB") );
 					// The HELP task type is latched into this screen's own context only once, and
 					// only when the screen was opened from a parent screen by a help task and the
-					// session holds no ICT_HELPTASK_TYPE yet.
-					if	(((string)context1.GetContextValue("SCT_LASTTASK_TYPE")=="HELP")&&(this.GetContextValue("ICT_PARENTILBO")!=null)&&(context1.GetContextValue("ICT_HELPTASK_TYPE")==null))
+					// screen holds no ICT_HELPTASK_TYPE yet.
+					if	(((string)context1.GetContextValue("SCT_LASTTASK_TYPE")=="HELP")&&(this.GetContextValue("ICT_PARENTILBO")!=null)&&(this.GetContextValue("ICT_HELPTASK_TYPE")==null))
 					{
 						this.SetContextValue("ICT_HELPTASK_TYPE",context1.GetContextValue("SCT_LASTTASK_TYPE"));
 					}

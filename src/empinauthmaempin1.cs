@@ -1146,7 +1146,7 @@ namespace empinauempin
                         	// The help task type is recorded only once, when the screen was opened
                         	// by a help task, has a parent screen and no type has been stored yet.
                         	// Later renders reuse the stored value.
-                        	if ((string)icontext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") !=null && icontext.GetContextValue("ICT_HELPTASK_TYPE")==null)
+                        	if ((string)icontext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") !=null && GetContextValue("ICT_HELPTASK_TYPE")==null)
                         	{
                                 SetContextValue("ICT_HELPTASK_TYPE",(string)icontext.GetContextValue("SCT_LASTTASK_TYPE"));
                         	}

@@ -1007,7 +1007,7 @@ namespace empinauempin
 					     // A help-type last task is recorded only once, when this screen has a
 					     // parent ILBO and no help type has been set yet. Later renders reuse the
 					     // stored ICT_HELPTASK_TYPE.
-					     if((string) oContext.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && oContext.GetContextValue("ICT_HELPTASK_TYPE")==null)
+					     if((string) oContext.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && GetContextValue("ICT_HELPTASK_TYPE")==null)
 					     {
 						     SetContextValue("ICT_HELPTASK_TYPE", oContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					     }

@@ -1081,7 +1081,7 @@ namespace empinauempin
 						// The help task type is captured only once, while it is still unset. The
 						// first render after a help launch fixes the value as "HELP" for the life
 						// of this screen.
-						if((string)contextObject.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && contextObject.GetContextValue("ICT_HELPTASK_TYPE")==null)
+						if((string)contextObject.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && GetContextValue("ICT_HELPTASK_TYPE")==null)
 						{
 							SetContextValue("ICT_HELPTASK_TYPE",contextObject.GetContextValue("SCT_LASTTASK_TYPE"));				
 						}

@@ -1188,7 +1188,7 @@ m_conmlemployeedetails.SetColumnProperties("9", "editbox", "");
                     // Transfer Active Tab Information
                     nodeII.SetAttribute("at", (string) GetContextValue("ICT_ACTIVE_TAB"));
                     // If Help task is chosen, this information is required next time 
-                    if (((string) context.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP" && GetContextValue("ICT_PARENTILBO") != null && context.GetContextValue("ICT_HELPTASK_TYPE") == null){
+                    if (((string) context.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP" && GetContextValue("ICT_PARENTILBO") != null && GetContextValue("ICT_HELPTASK_TYPE") == null){
                         // Transfer Help Task Type information
                         SetContextValue("ICT_HELPTASK_TYPE", context.GetContextValue("SCT_LASTTASK_TYPE"));
                     }

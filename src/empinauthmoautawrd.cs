@@ -1160,7 +1160,7 @@ namespace empinauempin
 					oXMLSecInfo.SetAttribute("at",(string)GetContextValue("ICT_ACTIVE_TAB"));
 					// The help task type is captured only once: when the last task was HELP, this
 					// screen has a parent, and no help type has been recorded yet.
-					if(((string)(oContext.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (oContext.GetContextValue("ICT_HELPTASK_TYPE") == null))
+					if(((string)(oContext.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (GetContextValue("ICT_HELPTASK_TYPE") == null))
 						{
 							this.SetContextValue("ICT_HELPTASK_TYPE", oContext.GetContextValue("SCT_LASTTASK_TYPE"));
 						}

@@ -1184,7 +1184,7 @@ namespace empinauempin
     					// task was a help task, the screen has a parent, and the help flag has not
     					// been set yet. Later renders keep the first value, because of the null
     					// check on ICT_HELPTASK_TYPE.
-    					if(((string)oContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (oContext.GetContextValue("ICT_HELPTASK_TYPE") == null))
+    					if(((string)oContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (GetContextValue("ICT_HELPTASK_TYPE") == null))
     					{
     						SetContextValue("ICT_HELPTASK_TYPE",oContext.GetContextValue("SCT_LASTTASK_TYPE"));
     					}    

@@ -1234,8 +1234,8 @@ namespace empinauempin
 					nodeUIControlInfo.SetAttribute("at", (string)GetContextValue("ICT_ACTIVE_TAB"));
 					// The help task type is latched once. It is set only when the last task was a
 					// help task, this screen has a parent screen, and the value is not yet set in
-					// the session context. After that the screen keeps rendering as "HELP".
-					if((string)objContext.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && objContext.GetContextValue("ICT_HELPTASK_TYPE")==null) {
+					// this screen's context. After that the screen keeps rendering as "HELP".
+					if((string)objContext.GetContextValue("SCT_LASTTASK_TYPE")=="HELP" && GetContextValue("ICT_PARENTILBO")!=null && GetContextValue("ICT_HELPTASK_TYPE")==null) {
 						SetContextValue("ICT_HELPTASK_TYPE",objContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}
 					if((string)GetContextValue("ICT_HELPTASK_TYPE")=="HELP") {

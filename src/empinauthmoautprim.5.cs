@@ -56,7 +56,7 @@ namespace empinauempin
 					xmlNodeScreenInfo_Normal.SetAttribute("at", (string)GetContextValue("ICT_ACTIVE_TAB"));
 					// The help type is copied from the session only once: the last task must be
 					// HELP, a parent ILBO must exist, and the help type must not be set yet.
-					if ((((string)(ctxLocalContext.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP") && (GetContextValue("ICT_PARENTILBO") != null)) && ctxLocalContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if ((((string)(ctxLocalContext.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP") && (GetContextValue("ICT_PARENTILBO") != null)) && GetContextValue("ICT_HELPTASK_TYPE") == null)
 	                {
 		                SetContextValue("ICT_HELPTASK_TYPE", ctxLocalContext.GetContextValue("SCT_LASTTASK_TYPE"));
 	                }

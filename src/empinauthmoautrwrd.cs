@@ -1269,7 +1269,7 @@ namespace empinauempin
 					// The help task type is captured only once: the last task must be HELP, a
 					// parent screen must be set, and no ICT_HELPTASK_TYPE may be stored yet. Later
 					// calls reuse the stored value.
-					if(((string) oContext.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP" && this.GetContextValue("ICT_PARENTILBO") != null && oContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if(((string) oContext.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP" && this.GetContextValue("ICT_PARENTILBO") != null && this.GetContextValue("ICT_HELPTASK_TYPE") == null)
 					{
 						this.SetContextValue("ICT_HELPTASK_TYPE",oContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}

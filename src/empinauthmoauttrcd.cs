@@ -1058,7 +1058,7 @@ namespace empinauempin
 					// A screen opened as help from a parent remembers that it is a help screen the
 					// first time it renders. Later renders keep the stored type even after the
 					// session's last-task type has been cleared.
-					if((isessionobject.GetContextValue("SCT_LASTTASK_TYPE")as string) == "HELP" && GetContextValue("ICT_PARENTILBO")!= null && isessionobject.GetContextValue("ICT_HELPTASK_TYPE") == null) 
+					if((isessionobject.GetContextValue("SCT_LASTTASK_TYPE")as string) == "HELP" && GetContextValue("ICT_PARENTILBO")!= null && GetContextValue("ICT_HELPTASK_TYPE") == null) 
 					{
 						SetContextValue("ICT_HELPTASK_TYPE", isessionobject.GetContextValue("SCT_LASTTASK_TYPE"));
 					}		

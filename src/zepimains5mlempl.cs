@@ -927,7 +927,7 @@ public IGlobalVariable GetVariable( string sVariable)
 					eleILBOInfo.SetAttribute("at", (string)GetContextValue("ICT_ACTIVE_TAB"));
 					// The help marker is latched only once, and only for a screen opened from a
 					// parent. Clearing SCT_LASTTASK_TYPE stops the next screen from inheriting it.
-					if ((string)objContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && objContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if ((string)objContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && GetContextValue("ICT_HELPTASK_TYPE") == null)
 					{
 						SetContextValue("ICT_HELPTASK_TYPE", objContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}
