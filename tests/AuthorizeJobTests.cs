@@ -100,6 +100,28 @@ namespace empinauempin.Tests
         }
 
         [Fact]
+        public void ThePrimaryAuthorizationSendsTheEffectiveToTime()
+        {
+            Screen s = Screens[3];
+            var host = Start(Data(s));
+            OpenFromList(host, s);
+            host.Set("cilboeffectivetotime", "cilboeffectivetotime", "18:00");
+            host.Task("x", s.Event + "1");
+            Assert.Equal("18:00", Sent(host, s.Service(1), "hsg", "hrefftotime"));
+        }
+
+        [Fact]
+        public void TheTermsRejectionSendsEachRowsPeriod()
+        {
+            Screen s = Screens[7];
+            var host = Start(Data(s));
+            OpenFromList(host, s);
+            host.Set(s.Grid, "2", "6", 1);
+            host.Task("x", s.Event + "2");
+            Assert.Equal("6", Sent(host, s.Service(2), s.GridSent, "hrpteperiod"));
+        }
+
+        [Fact]
         public void EachScreenOpensFromTheWorkflowInbox()
         {
             foreach (var (s, i) in Screens.Select((s, i) => (s, i)))
