@@ -1,289 +1,211 @@
+using System;
+using Ramco.VW.RT.Web.Core ;
+using Ramco.VW.RT.Web.Controls ;
+using System.Collections;
+using System.Web;
+using System.Web.UI;
+using Plf.Ui.Ramco.Utility;
+
 namespace empinauempin
 {
-	using System;
-	using Ramco.VW.RT.Web.Core;
-	using Ramco.VW.RT.Web.Controls;
-
-	internal partial class empinauthmoautseco : IILBO, IContext
+	[Serializable()]
+	partial class empinauthmoautseco:IILBO, IContext
 	{
-		#region Web Control Initialization
+		private EzReport oReportCtrl;
+		private ControlState ctrlState;
+		private CustomURL oCustomURL;
+		private ControlExtensions oCE;
+		private bool bCE;
+		private DynamicLink oDlink;
+		private bool bLink;
+		
+		/// <summary>
+		/// Every field control is created when the object is constructed, before InitializeControls
+		/// runs.
+		/// </summary>
+		Edit m_conrvwrt_cctxt_component = new Edit();
+		Edit m_conrvwrt_cctxt_ou = new Edit();
+		Edit m_conrvwrt_lctxt_ou = new Edit();
+		Edit m_contxtreportid = new Edit();
+		Edit m_contxtreportparamvalue = new Edit();
+		Edit m_contxtreportpath = new Edit();
+		Edit m_concilboasseffromdate = new Edit();
+		Edit m_concilboasseftodate = new Edit();
+		Edit m_concilboassignmentno = new Edit();
+		Combo m_concilboasstyp = new Combo();
+		Edit m_concilboauthstatus = new Edit();
+		Combo m_concilbobusinessunit = new Combo();
+		Combo m_concilbocombograde = new Combo();
+		Combo m_concilbocombogradeset = new Combo();
+		Combo m_concilbocombounit = new Combo();
+		Edit m_concilbocomments = new Edit();
+		Edit m_concilbocostcentercode = new Edit();
+		Edit m_concilbocostcenterdesc = new Edit();
+		Edit m_concilbodateformat = new Edit();
+		Edit m_concilbodateofjoining = new Edit();
+		Edit m_concilbodepartmentcode = new Edit();
+		Edit m_concilbodepartmentdesc = new Edit();
+		Edit m_concilbodescription = new Edit();
+		Combo m_concilboeeoclass = new Combo();
+		Edit m_concilboeffromtime = new Edit();
+		Edit m_concilboeftotime = new Edit();
+		Edit m_concilboempcode = new Edit();
+		Combo m_concilboemploymentunit = new Combo();
+		Edit m_concilboempname = new Edit();
+		Combo m_concilboflsa = new Combo();
+		Edit m_concilbofte = new Edit();
+		Combo m_concilbofullparttime = new Combo();
+		Edit m_concilbogdpystmapgt = new Edit();
+		Combo m_concilbogroup = new Combo();
+		Edit m_concilbohierarchychaincode = new Edit();
+		Edit m_concilbohierarchychaindesc = new Edit();
+		Combo m_concilbohierarchyshortdesc = new Combo();
+		Edit m_concilbohrs = new Edit();
+		Combo m_concilbojobclassification = new Combo();
+		Edit m_concilbojobcode = new Edit();
+		Edit m_concilbojobdesc = new Edit();
+		Edit m_concilbojobdescription = new Edit();
+		Edit m_concilbojobfamilydesc = new Edit();
+		Edit m_concilbojobleveldesc = new Edit();
+		Edit m_concilbolabelflsa = new Edit();
+		Edit m_concilbolabelsiccode = new Edit();
+		Check m_concilbomarkfordeletion = new Check();
+		Check m_concilbomedchkrequired = new Check();
+		Edit m_concilbomedicalcheckrequirements = new Edit();
+		Check m_concilbomobility = new Check();
+		Edit m_concilbopositioncode = new Edit();
+		Edit m_concilbopositiondesc = new Edit();
+		Combo m_concilboreasonchangeinassgn = new Combo();
+		Edit m_concilborecruitedfor = new Edit();
+		Combo m_concilboregulatoryregion = new Combo();
+		Edit m_concilborejreason = new Edit();
+		Combo m_concilbosalariedhourly = new Combo();
+		Edit m_concilbosiccode = new Edit();
+		Edit m_concilbosuprassgnno = new Edit();
+		Edit m_concilbosuprcode = new Edit();
+		Edit m_concilbosuprdepartment = new Edit();
+		Edit m_concilbosuprjob = new Edit();
+		Edit m_concilbosuprname = new Edit();
+		Edit m_concilbosuprposition = new Edit();
+		Edit m_concilbotimeformat = new Edit();
+		Edit m_concilbotimeofjoining = new Edit();
+		Check m_concilbotipped = new Check();
+		Combo m_concilbounionaffl = new Combo();
+		Edit m_concilboworkerscompcode = new Edit();
+		Edit m_concilboworkexp = new Edit();
+		Combo m_concilboworkexpunitcombo = new Combo();
+		Combo m_concilboworkingcondition = new Combo();
+		Combo m_concilboworkplace = new Combo();
+		Edit m_conhdnclusterheadingbenrelinfo = new Edit();
+		Edit m_conhdnclusterheadinghierarchypoint = new Edit();
+		Edit m_conhdnclusterheadingjobattributes = new Edit();
+		Edit m_conhdnclusterheadingorgnattributes = new Edit();
+		Edit m_conhdnclusterheadingreportingto = new Edit();
+		Edit m_conhdnguid = new Edit();
+		Edit m_conhdnhdnrt_stcontrol = new Edit();
+		Edit m_conhdnhdnwfdockey = new Edit();
+		Edit m_conhdnhdnwforgunit = new Edit();
+		Edit m_conhdnhiershtdesc = new Edit();
+		Edit m_conhdnouid = new Edit();
+		Edit m_conhdnposncode = new Edit();
+		Edit m_conhdnposnctrlid = new Edit();
+		Edit m_conhdntextcontrol1 = new Edit();
+		Edit m_conhdntextcontrol2 = new Edit();
+		Edit m_conhdntimestamp = new Edit();
+		Edit m_conhdnuntou = new Edit();
+		Edit m_conitk_date_01 = new Edit();
+		Edit m_conitk_date_02 = new Edit();
+		Edit m_conitk_datetime_01 = new Edit();
+		Edit m_conitk_datetime_02 = new Edit();
+		Edit m_conitk_longtext_01 = new Edit();
+		Edit m_conitk_numeric_01 = new Edit();
+		Edit m_conitk_numeric_02 = new Edit();
+		Edit m_conitk_numeric_03 = new Edit();
+		Edit m_conitk_numeric_04 = new Edit();
+		Combo m_conitk_select_link = new Combo();
+		Edit m_conitk_text_01 = new Edit();
+		Edit m_conitk_text_02 = new Edit();
+		Edit m_conitk_text_03 = new Edit();
+		Edit m_conitk_text_04 = new Edit();
+		Edit m_conitk_text_05 = new Edit();
+		Edit m_contxtcsou = new Edit();
+		
 
 		/// <summary>
-		/// Binds each control field to its identity string and control type, then sets the checkbox
-		/// on/off values. ResetControls also calls this at its end, so it must stay safe to run
-		/// more than once on the same controls.
+		/// Holds the values stored through SetContextValue for this screen instance.
 		/// </summary>
-		private void InitializeControls()
+		private System.Collections.Hashtable htContextItems = new System.Collections.Hashtable();
+
+			/// <summary>
+			/// A control used for publishing values; it is created when the object is constructed,
+			/// like the field controls above.
+			/// </summary>
+			Edit plfrt_glv_ctrlpublish =  new Edit();
+			DataDrivenTask oDDTask = new DataDrivenTask();
+			
+			
+		public empinauthmoautseco()
 		{
+			oDlink = new DynamicLink();
+			// Link data is loaded outside the try block, so a failure here surfaces as its own
+			// exception rather than the wrapped one thrown below. The result is kept in bLink.
+			bLink = oDlink.InitializeLinkData("HRMSEMPIN","empinauempin","empinauthmoautseco");
+			oCE = new ControlExtensions();
+			// Control extension data is loaded for the same component, activity and screen codes
+			// as the link data. Its success flag is kept in bCE.
+			bCE = oCE.InitializeCETable("HRMSEMPIN","empinauempin","empinauthmoautseco","");
 			try
 			{
-				// The identity strings do not follow a single rule from the field names. The
-				// m_contxt report fields drop "txt" while m_contxtcsou keeps it, and this control
-				// uses its full field name. Copy each string as it stands rather than deriving it
-				// from the field.
-				plfrt_glv_ctrlpublish.SetIdentity("plfrt_glv_ctrlpublish",ControlType.Text);
-				m_contxtreportid.SetIdentity("reportid",ControlType.Text);
-				m_contxtreportparamvalue.SetIdentity("reportparamvalue",ControlType.Text);
-				m_contxtreportpath.SetIdentity("reportpath",ControlType.Text);
-				m_concilboasseffromdate.SetIdentity("cilboasseffromdate",ControlType.Text);
-				m_concilboasseftodate.SetIdentity("cilboasseftodate",ControlType.Text);
-				m_concilboassignmentno.SetIdentity("cilboassignmentno",ControlType.Numeric);
-				m_concilboasstyp.SetIdentity("cilboasstyp",ControlType.SelectLink);
-				m_concilboauthstatus.SetIdentity("cilboauthstatus",ControlType.Numeric);
-				m_concilbobusinessunit.SetIdentity("cilbobusinessunit",ControlType.SelectLink);
-				m_concilbocombograde.SetIdentity("cilbocombograde",ControlType.SelectLink);
-				m_concilbocombogradeset.SetIdentity("cilbocombogradeset",ControlType.SelectLink);
-				m_concilbocombounit.SetIdentity("cilbocombounit",ControlType.SelectLink);
-				m_concilbocomments.SetIdentity("cilbocomments",ControlType.Text);
-				m_concilbocostcentercode.SetIdentity("cilbocostcentercode",ControlType.Numeric);
-				m_concilbocostcenterdesc.SetIdentity("cilbocostcenterdesc",ControlType.Numeric);
-				m_concilbodateformat.SetIdentity("cilbodateformat",ControlType.Numeric);
-				m_concilbodateofjoining.SetIdentity("cilbodateofjoining",ControlType.Numeric);
-				m_concilbodepartmentcode.SetIdentity("cilbodepartmentcode",ControlType.Text);
-				m_concilbodepartmentdesc.SetIdentity("cilbodepartmentdesc",ControlType.Numeric);
-				m_concilbodescription.SetIdentity("cilbodescription",ControlType.Text);
-				m_concilboeeoclass.SetIdentity("cilboeeoclass",ControlType.SelectLink);
-				m_concilboeffromtime.SetIdentity("cilboeffromtime",ControlType.Numeric);
-				m_concilboeftotime.SetIdentity("cilboeftotime",ControlType.Numeric);
-				m_concilboempcode.SetIdentity("cilboempcode",ControlType.Numeric);
-				m_concilboemploymentunit.SetIdentity("cilboemploymentunit",ControlType.SelectLink);
-				m_concilboempname.SetIdentity("cilboempname",ControlType.Numeric);
-				m_concilboflsa.SetIdentity("cilboflsa",ControlType.SelectLink);
-				m_concilbofte.SetIdentity("cilbofte",ControlType.Text);
-				m_concilbofullparttime.SetIdentity("cilbofullparttime",ControlType.SelectLink);
-				m_concilbogdpystmapgt.SetIdentity("cilbogdpystmapgt",ControlType.Numeric);
-				m_concilbogroup.SetIdentity("cilbogroup",ControlType.SelectLink);
-				m_concilbohierarchychaincode.SetIdentity("cilbohierarchychaincode",ControlType.Text);
-				m_concilbohierarchychaindesc.SetIdentity("cilbohierarchychaindesc",ControlType.Numeric);
-				m_concilbohierarchyshortdesc.SetIdentity("cilbohierarchyshortdesc",ControlType.SelectLink);
-				m_concilbohrs.SetIdentity("cilbohrs",ControlType.Text);
-				m_concilbojobclassification.SetIdentity("cilbojobclassification",ControlType.SelectLink);
-				m_concilbojobcode.SetIdentity("cilbojobcode",ControlType.Text);
-				m_concilbojobdesc.SetIdentity("cilbojobdesc",ControlType.Numeric);
-				m_concilbojobdescription.SetIdentity("cilbojobdescription",ControlType.Numeric);
-				m_concilbojobfamilydesc.SetIdentity("cilbojobfamilydesc",ControlType.Numeric);
-				m_concilbojobleveldesc.SetIdentity("cilbojobleveldesc",ControlType.Numeric);
-				m_concilbolabelflsa.SetIdentity("cilbolabelflsa",ControlType.Numeric);
-				m_concilbolabelsiccode.SetIdentity("cilbolabelsiccode",ControlType.Numeric);
-				m_concilbomarkfordeletion.SetIdentity("cilbomarkfordeletion",ControlType.Status);
-				m_concilbomedchkrequired.SetIdentity("cilbomedchkrequired",ControlType.Status);
-				m_concilbomedicalcheckrequirements.SetIdentity("cilbomedicalcheckrequirements",ControlType.Text);
-				m_concilbomobility.SetIdentity("cilbomobility",ControlType.Status);
-				m_concilbopositioncode.SetIdentity("cilbopositioncode",ControlType.Text);
-				m_concilbopositiondesc.SetIdentity("cilbopositiondesc",ControlType.Numeric);
-				m_concilboreasonchangeinassgn.SetIdentity("cilboreasonchangeinassgn",ControlType.SelectLink);
-				m_concilborecruitedfor.SetIdentity("cilborecruitedfor",ControlType.Numeric);
-				m_concilboregulatoryregion.SetIdentity("cilboregulatoryregion",ControlType.SelectLink);
-				m_concilborejreason.SetIdentity("cilborejreason",ControlType.Text);
-				m_concilbosalariedhourly.SetIdentity("cilbosalariedhourly",ControlType.SelectLink);
-				m_concilbosiccode.SetIdentity("cilbosiccode",ControlType.Text);
-				m_concilbosuprassgnno.SetIdentity("cilbosuprassgnno",ControlType.Text);
-				m_concilbosuprcode.SetIdentity("cilbosuprcode",ControlType.Text);
-				m_concilbosuprdepartment.SetIdentity("cilbosuprdepartment",ControlType.Numeric);
-				m_concilbosuprjob.SetIdentity("cilbosuprjob",ControlType.Numeric);
-				m_concilbosuprname.SetIdentity("cilbosuprname",ControlType.Numeric);
-				m_concilbosuprposition.SetIdentity("cilbosuprposition",ControlType.Numeric);
-				m_concilbotimeformat.SetIdentity("cilbotimeformat",ControlType.Numeric);
-				m_concilbotimeofjoining.SetIdentity("cilbotimeofjoining",ControlType.Numeric);
-				m_concilbotipped.SetIdentity("cilbotipped",ControlType.Status);
-				m_concilbounionaffl.SetIdentity("cilbounionaffl",ControlType.SelectLink);
-				m_concilboworkerscompcode.SetIdentity("cilboworkerscompcode",ControlType.Text);
-				m_concilboworkexp.SetIdentity("cilboworkexp",ControlType.Text);
-				m_concilboworkexpunitcombo.SetIdentity("cilboworkexpunitcombo",ControlType.SelectLink);
-				m_concilboworkingcondition.SetIdentity("cilboworkingcondition",ControlType.SelectLink);
-				m_concilboworkplace.SetIdentity("cilboworkplace",ControlType.SelectLink);
-				m_conhdnclusterheadingbenrelinfo.SetIdentity("hdnclusterheadingbenrelinfo",ControlType.Text);
-				m_conhdnclusterheadinghierarchypoint.SetIdentity("hdnclusterheadinghierarchypoint",ControlType.Text);
-				m_conhdnclusterheadingjobattributes.SetIdentity("hdnclusterheadingjobattributes",ControlType.Text);
-				m_conhdnclusterheadingorgnattributes.SetIdentity("hdnclusterheadingorgnattributes",ControlType.Text);
-				m_conhdnclusterheadingreportingto.SetIdentity("hdnclusterheadingreportingto",ControlType.Text);
-				m_conhdnguid.SetIdentity("hdnguid",ControlType.Text);
-				m_conhdnhdnrt_stcontrol.SetIdentity("hdnhdnrt_stcontrol",ControlType.Text);
-				m_conhdnhdnwfdockey.SetIdentity("hdnhdnwfdockey",ControlType.Text);
-				m_conhdnhdnwforgunit.SetIdentity("hdnhdnwforgunit",ControlType.Text);
-				m_conhdnhiershtdesc.SetIdentity("hdnhiershtdesc",ControlType.Text);
-				m_conhdnouid.SetIdentity("hdnouid",ControlType.Text);
-				m_conhdnposncode.SetIdentity("hdnposncode",ControlType.Text);
-				m_conhdnposnctrlid.SetIdentity("hdnposnctrlid",ControlType.Text);
-				m_conhdntextcontrol1.SetIdentity("hdntextcontrol1",ControlType.Text);
-				m_conhdntextcontrol2.SetIdentity("hdntextcontrol2",ControlType.Text);
-				m_conhdntimestamp.SetIdentity("hdntimestamp",ControlType.Text);
-				m_conhdnuntou.SetIdentity("hdnuntou",ControlType.Text);
-				m_conitk_date_01.SetIdentity("itk_date_01",ControlType.Text);
-				m_conitk_date_02.SetIdentity("itk_date_02",ControlType.Text);
-				m_conitk_datetime_01.SetIdentity("itk_datetime_01",ControlType.Text);
-				m_conitk_datetime_02.SetIdentity("itk_datetime_02",ControlType.Text);
-				m_conitk_longtext_01.SetIdentity("itk_longtext_01",ControlType.Memo);
-				m_conitk_numeric_01.SetIdentity("itk_numeric_01",ControlType.Text);
-				m_conitk_numeric_02.SetIdentity("itk_numeric_02",ControlType.Text);
-				m_conitk_numeric_03.SetIdentity("itk_numeric_03",ControlType.Text);
-				m_conitk_numeric_04.SetIdentity("itk_numeric_04",ControlType.Text);
-				m_conitk_select_link.SetIdentity("itk_select_link",ControlType.SelectLink);
-				m_conitk_text_01.SetIdentity("itk_text_01",ControlType.Memo);
-				m_conitk_text_02.SetIdentity("itk_text_02",ControlType.Text);
-				m_conitk_text_03.SetIdentity("itk_text_03",ControlType.Text);
-				m_conitk_text_04.SetIdentity("itk_text_04",ControlType.Text);
-				m_conitk_text_05.SetIdentity("itk_text_05",ControlType.Text);
-				m_contxtcsou.SetIdentity("txtcsou",ControlType.Text);
-
-				// Every control registered as Status above gets this pair, with "1" stored for
-				// checked and "0" for unchecked. A new Status control needs its own pair here, or
-				// this method sets no on/off values for it.
-				m_concilbomarkfordeletion.SetContextValue("CCT_ON_STATE_VALUE","1");
-				m_concilbomarkfordeletion.SetContextValue("CCT_OFF_STATE_VALUE","0");
-				m_concilbomedchkrequired.SetContextValue("CCT_ON_STATE_VALUE","1");
-				m_concilbomedchkrequired.SetContextValue("CCT_OFF_STATE_VALUE","0");
-				m_concilbomobility.SetContextValue("CCT_ON_STATE_VALUE","1");
-				m_concilbomobility.SetContextValue("CCT_OFF_STATE_VALUE","0");
-				m_concilbotipped.SetContextValue("CCT_ON_STATE_VALUE","1");
-				m_concilbotipped.SetContextValue("CCT_OFF_STATE_VALUE","0");
-			}
-			catch (Exception e)
-			{  
-				// The failure is recorded under this class and method name with code ILBO0001
-				// before rethrowing. ResetControls uses ILBO0002, so the two paths can be told
-				// apart.
-				FillMessageObject("empinauthmoautseco : InitializeControls()", "ILBO0001",e.Message);
-				// The original exception is kept as the inner exception, so the caller still sees
-				// the failure after the message is recorded, along with its original stack trace.
-				throw new Exception(e.Message, e);
-			}
-		}
-
-		#endregion Web Control Initializations
-
-		#region Reset Control Initializations	
-
-		/// <summary>
-		/// Clears every control registered in InitializeControls, then registers them all again. A
-		/// control added there needs a matching Clear() here, or a reset leaves its value in place.
-		/// </summary>
-		public void ResetControls()
-		{
-			try
-			{
-				// The list covers the visible fields, the hidden hdn fields and the itk custom
-				// fields alike, so no value from before the reset remains on any registered
-				// control.
-				m_contxtreportid.Clear();
-				m_contxtreportparamvalue.Clear();
-				m_contxtreportpath.Clear();
-				m_concilboasseffromdate.Clear();
-				m_concilboasseftodate.Clear();
-				m_concilboassignmentno.Clear();
-				m_concilboasstyp.Clear();
-				m_concilboauthstatus.Clear();
-				m_concilbobusinessunit.Clear();
-				m_concilbocombograde.Clear();
-				m_concilbocombogradeset.Clear();
-				m_concilbocombounit.Clear();
-				m_concilbocomments.Clear();
-				m_concilbocostcentercode.Clear();
-				m_concilbocostcenterdesc.Clear();
-				m_concilbodateformat.Clear();
-				m_concilbodateofjoining.Clear();
-				m_concilbodepartmentcode.Clear();
-				m_concilbodepartmentdesc.Clear();
-				m_concilbodescription.Clear();
-				m_concilboeeoclass.Clear();
-				m_concilboeffromtime.Clear();
-				m_concilboeftotime.Clear();
-				m_concilboempcode.Clear();
-				m_concilboemploymentunit.Clear();
-				m_concilboempname.Clear();
-				m_concilboflsa.Clear();
-				m_concilbofte.Clear();
-				m_concilbofullparttime.Clear();
-				m_concilbogdpystmapgt.Clear();
-				m_concilbogroup.Clear();
-				m_concilbohierarchychaincode.Clear();
-				m_concilbohierarchychaindesc.Clear();
-				m_concilbohierarchyshortdesc.Clear();
-				m_concilbohrs.Clear();
-				m_concilbojobclassification.Clear();
-				m_concilbojobcode.Clear();
-				m_concilbojobdesc.Clear();
-				m_concilbojobdescription.Clear();
-				m_concilbojobfamilydesc.Clear();
-				m_concilbojobleveldesc.Clear();
-				m_concilbolabelflsa.Clear();
-				m_concilbolabelsiccode.Clear();
-				m_concilbomarkfordeletion.Clear();
-				m_concilbomedchkrequired.Clear();
-				m_concilbomedicalcheckrequirements.Clear();
-				m_concilbomobility.Clear();
-				m_concilbopositioncode.Clear();
-				m_concilbopositiondesc.Clear();
-				m_concilboreasonchangeinassgn.Clear();
-				m_concilborecruitedfor.Clear();
-				m_concilboregulatoryregion.Clear();
-				m_concilborejreason.Clear();
-				m_concilbosalariedhourly.Clear();
-				m_concilbosiccode.Clear();
-				m_concilbosuprassgnno.Clear();
-				m_concilbosuprcode.Clear();
-				m_concilbosuprdepartment.Clear();
-				m_concilbosuprjob.Clear();
-				m_concilbosuprname.Clear();
-				m_concilbosuprposition.Clear();
-				m_concilbotimeformat.Clear();
-				m_concilbotimeofjoining.Clear();
-				m_concilbotipped.Clear();
-				m_concilbounionaffl.Clear();
-				m_concilboworkerscompcode.Clear();
-				m_concilboworkexp.Clear();
-				m_concilboworkexpunitcombo.Clear();
-				m_concilboworkingcondition.Clear();
-				m_concilboworkplace.Clear();
-				m_conhdnclusterheadingbenrelinfo.Clear();
-				m_conhdnclusterheadinghierarchypoint.Clear();
-				m_conhdnclusterheadingjobattributes.Clear();
-				m_conhdnclusterheadingorgnattributes.Clear();
-				m_conhdnclusterheadingreportingto.Clear();
-				m_conhdnguid.Clear();
-				m_conhdnhdnrt_stcontrol.Clear();
-				m_conhdnhdnwfdockey.Clear();
-				m_conhdnhdnwforgunit.Clear();
-				m_conhdnhiershtdesc.Clear();
-				m_conhdnouid.Clear();
-				m_conhdnposncode.Clear();
-				m_conhdnposnctrlid.Clear();
-				m_conhdntextcontrol1.Clear();
-				m_conhdntextcontrol2.Clear();
-				m_conhdntimestamp.Clear();
-				m_conhdnuntou.Clear();
-				m_conitk_date_01.Clear();
-				m_conitk_date_02.Clear();
-				m_conitk_datetime_01.Clear();
-				m_conitk_datetime_02.Clear();
-				m_conitk_longtext_01.Clear();
-				m_conitk_numeric_01.Clear();
-				m_conitk_numeric_02.Clear();
-				m_conitk_numeric_03.Clear();
-				m_conitk_numeric_04.Clear();
-				m_conitk_select_link.Clear();
-				m_conitk_text_01.Clear();
-				m_conitk_text_02.Clear();
-				m_conitk_text_03.Clear();
-				m_conitk_text_04.Clear();
-				m_conitk_text_05.Clear();
-				m_contxtcsou.Clear();
- 				plfrt_glv_ctrlpublish.Clear();
-
-				// Registration runs again only after every control is cleared, so the identities
-				// and the checkbox on/off values are applied last and survive whatever Clear()
-				// removes. If this call fails, InitializeControls has already filled an ILBO0001
-				// message and thrown, so the catch below adds an ILBO0002 message and wraps the
-				// exception a second time.
+				ctrlState = new ControlState();
+				oReportCtrl = new EzReport();
+				// These context entries give the screen's identity. The component, activity and
+				// screen codes must match the literals passed to the link, extension and
+				// customisation calls.
+				SetContextValue("ICT_COMPONENTNAME","HRMSEMPIN");
+				SetContextValue("ICT_COMPONENTDESCRIPTION","Employment Information");
+				SetContextValue("ICT_ACTIVITYNAME","empinauempin");
+				SetContextValue("ICT_ACTIVITYDESCRIPTION","Authorize Employment Information");
+				SetContextValue("ICT_ILBOCODE","empinauthmoautseco");
+				SetContextValue("ICT_ILBODESCRIPTION","Authorize Secondary Assignment");
+				// This needs a live HTTP session holding a "SessionManager" entry. If either is
+				// absent, the cast or the next call fails, and the catch below rewraps that
+				// failure.
+				ISessionManager oSessionManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
+				IContext oContext = oSessionManager.GetContextObject();
+				oCustomURL = new CustomURL();
+				// The context is passed by reference, so oContext may point to a different object
+				// after this call.
+				oCustomURL.IsCustomised(ref oContext,"HRMSEMPIN","empinauempin","empinauthmoautseco");
+				
+				// View info is registered before the controls are initialised. Keep this order
+				// when adding steps.
+				AddViewInfo();
 				InitializeControls();
 			}
-			catch (Exception e)
-			{  
-				FillMessageObject("empinauthmoautseco : ResetControls()", "ILBO0002",e.Message);
-				throw new Exception(e.Message, e);
+			catch(Exception e)
+			{
+				// The message is kept and the original exception becomes the inner exception, so
+				// its stack trace is preserved.
+				throw(new Exception(e.Message,e));
 			}
 		}
-
-		#endregion Reset Initializations
+		
+		/// <summary>
+		/// Only the control state and the dynamic link are released here. Each is set to null after
+		/// clearing, so a repeated Clear call skips it.
+		/// </summary>
+		public void Clear()
+		{
+			if (ctrlState!=null)
+			{
+				ctrlState.Clear();
+				ctrlState = null;
+			}
+			if(oDlink!= null)
+			{
+				oDlink.Clear();
+				oDlink = null;
+			}
+		}
 	}
 }
