@@ -940,7 +940,7 @@ public void SetContextValue(string sContextName,object sContextValue)
 try
 {
 if(sContextName != "ICT_PARENTOU" && sContextName != "ICT_PARENTCOMPONENT" && sContextName != "ICT_LAUNCHINGOU")
-	htContextItems[sContextName]=(object)sContextValue;// setting other CT
+	htContextItems[sContextName]=sContextValue;// setting other CT
 if(sContextName == "ICT_PARENTCOMPONENT")
 	m_conrvwrt_cctxt_component.SetControlValue("rvwrt_cctxt_component",(string)sContextValue);
 if(sContextName == "ICT_PARENTOU")

@@ -584,76 +584,76 @@ namespace empinauempin
 				// value is written to instance 0.
 				if (sDataItemName == "assignmentnumber")
 				{
-					m_concilboassno.SetControlValue("cilboassno",sValue,(long)0);
+					m_concilboassno.SetControlValue("cilboassno",sValue,0);
 				}
 				if (sDataItemName == "dateformat")
 				{
-					m_concilbodateformat.SetControlValue("cilbodateformat",sValue,(long)0);
+					m_concilbodateformat.SetControlValue("cilbodateformat",sValue,0);
 				}
 				if (sDataItemName == "department")
 				{
-					m_concilbodeptdes.SetControlValue("cilbodeptdes",sValue,(long)0);
+					m_concilbodeptdes.SetControlValue("cilbodeptdes",sValue,0);
 				}
 				if (sDataItemName == "employeecode")
 				{
-					m_concilboemployeecode.SetControlValue("cilboemployeecode",sValue,(long)0);
+					m_concilboemployeecode.SetControlValue("cilboemployeecode",sValue,0);
 				}
 				if (sDataItemName == "employeename")
 				{
-					m_concilboemployeename.SetControlValue("cilboemployeename",sValue,(long)0);
+					m_concilboemployeename.SetControlValue("cilboemployeename",sValue,0);
 				}
 				if (sDataItemName == "employeetype")
 				{
-					m_concilboemptype.SetControlValue("cilboemptype",sValue,(long)0);
+					m_concilboemptype.SetControlValue("cilboemptype",sValue,0);
 				}
 				if (sDataItemName == "employmentunit")
 				{
-					m_concilboou.SetControlValue("cilboou",sValue,(long)0);
+					m_concilboou.SetControlValue("cilboou",sValue,0);
 				}
 				if (sDataItemName == "hdnguid")
 				{
-					m_conhdnguid.SetControlValue("hdnguid",sValue,(long)0);
+					m_conhdnguid.SetControlValue("hdnguid",sValue,0);
 				}
 				if (sDataItemName == "hdnouid")
 				{
-					m_conhdnorgunitid.SetControlValue("hdnorgunitid",sValue,(long)0);
+					m_conhdnorgunitid.SetControlValue("hdnorgunitid",sValue,0);
 				}
 				if (sDataItemName == "hdntextcontrol1")
 				{
-					m_conhdntextcontrol1.SetControlValue("hdntextcontrol1",sValue,(long)0);
+					m_conhdntextcontrol1.SetControlValue("hdntextcontrol1",sValue,0);
 				}
 				if (sDataItemName == "hdntextcontrol2")
 				{
-					m_conhdntextcontrol2.SetControlValue("hdntextcontrol2",sValue,(long)0);
+					m_conhdntextcontrol2.SetControlValue("hdntextcontrol2",sValue,0);
 				}
 				if (sDataItemName == "hdntimestamp")
 				{
-					m_conhdntimestamp.SetControlValue("hdntimestamp",sValue,(long)0);
+					m_conhdntimestamp.SetControlValue("hdntimestamp",sValue,0);
 				}
 				if (sDataItemName == "jobtitle")
 				{
-					m_concilbojobdes.SetControlValue("cilbojobdes",sValue,(long)0);
+					m_concilbojobdes.SetControlValue("cilbojobdes",sValue,0);
 				}
 				if (sDataItemName == "positiontitle")
 				{
-					m_concilboposndes.SetControlValue("cilboposndes",sValue,(long)0);
+					m_concilboposndes.SetControlValue("cilboposndes",sValue,0);
 				}
 				break;
 
 			case "336152":
 				if (sDataItemName == "hdnwfdockey")
 				{
-					m_conhdnhdnwfdockey.SetControlValue("hdnhdnwfdockey",sValue,(long)0);
+					m_conhdnhdnwfdockey.SetControlValue("hdnhdnwfdockey",sValue,0);
 				}
 				if (sDataItemName == "hdnwforgunit")
 				{
-					m_conhdnhdnwforgunit.SetControlValue("hdnhdnwforgunit",sValue,(long)0);
+					m_conhdnhdnwforgunit.SetControlValue("hdnhdnwforgunit",sValue,0);
 				}
 				if (sDataItemName == "wfcontextou")
 				{
 					// The "wfcontextou" item lands in the control that GetContextValue returns for
 					// "ICT_LAUNCHINGOU".
-					m_conrvwrt_lctxt_ou.SetControlValue("rvwrt_lctxt_ou",sValue,(long)0);
+					m_conrvwrt_lctxt_ou.SetControlValue("rvwrt_lctxt_ou",sValue,0);
 				}
 				break;
 				

@@ -35,7 +35,7 @@ namespace empinauempin
 				{
 					SetContextValue("ICT_DYNAMIC_EVENTNAME", string.Empty);
 				}
-				long lTaskID = (long)0;
+				long lTaskID = 0;
 				bool bRes = false;
 				// Every per-request helper comes from the session manager, so a missing or expired
 				// session makes this cast or the next calls fail, which ends in the catch block.
