@@ -122,6 +122,19 @@ namespace empinauempin.Tests
         }
 
         [Fact]
+        public void AScreenOpenedFromItsListStaysNoHelpScreenAfterALookup()
+        {
+            foreach (var (s, lookup) in new[] { (Screens[1], "empinzaeinhaac1"), (Screens[4], "empinzaeinhaaq1"), (Screens[3], "empinzaeinhapr1"), (Screens[6], "empinzaeinhasc1") })
+            {
+                var host = Start(Data(s));
+                OpenFromList(host, s);
+                host.Task("x", lookup);
+                XmlElement screen = host.Return(new Dictionary<string, string>());
+                Assert.Equal("NOTHELP", screen.SelectSingleNode("ii/@ttype").Value);
+            }
+        }
+
+        [Fact]
         public void EachScreenOpensFromTheWorkflowInbox()
         {
             foreach (var (s, i) in Screens.Select((s, i) => (s, i)))

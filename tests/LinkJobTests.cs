@@ -51,26 +51,6 @@ namespace empinauempin.Tests
         }
 
         [Fact]
-        public void AScreenOpenedFromItsListStaysNoHelpScreenAfterALookup()
-        {
-            // list, its fetch, the row event that opens the screen, a lookup of the screen
-            foreach (string[] l in new[] {
-                new[] { "empinauthmaempcomp", "ei_sau3_srv_fews", "empinzaeinlemc1", "empinzaeinhaac1" },
-                new[] { "empinauthmaempqual", "ei_sau7_srv_fews", "empinzaeinleah1", "empinzaeinhaaq1" },
-                new[] { "empinauthmaempin1", "ei_sau4_srv_fews", "empinzaeinlpri1", "empinzaeinhapr1" },
-                new[] { "empinauthmaempseco", "ei_sau9_srv_fews", "empinzaeinlsec1", "empinzaeinhasc1" } })
-            {
-                var host = Start(Grids + "<service name='" + l[1] + "'><segment name='gd1_msre'><row hrempcode='E1'/></segment></service>");
-                host.Open(l[0]);
-                host.Select("mlemployeedetails", 1);
-                host.Task("mlemployeedetails", l[2]);
-                host.Task("x", l[3]);
-                XmlElement screen = host.Return(new Dictionary<string, string>());
-                Assert.Equal("NOTHELP", screen.SelectSingleNode("ii/@ttype").Value);
-            }
-        }
-
-        [Fact]
         public void TheLastSecondaryLookupLaunchesNothingAsWritten()
         {
             var host = Start();
