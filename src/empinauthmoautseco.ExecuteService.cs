@@ -690,7 +690,7 @@ namespace empinauempin
                     serviceExecutor.SetServiceDataSource("hrhdnouid", FlowAttribute.flowInOut, "empinauthmoautseco", "hdnouid", "hdnouid", string.Empty); 
                     serviceExecutor.SetServiceDataSource("hrjobcd3", FlowAttribute.flowInOut, "empinauthmoautseco", "cilbojobcode", "cilbojobcode", string.Empty); 
                     serviceExecutor.SetServiceDataSource("hrjobclassificationcd", FlowAttribute.flowInOut, "empinauthmoautseco", "cilbojobclassification", "hcilbojobclassification", string.Empty); 
-                    serviceExecutor.SetServiceDataSource("hrjobdesc", FlowAttribute.flowInOut, "empinauthmoautseco", "cilbojobdesc", "cilbojobdesc", string.Empty); 
+                    serviceExecutor.SetServiceDataSource("hrjobdesc", FlowAttribute.flowInOut, "empinauthmoautseco", "cilbojobdescription", "cilbojobdescription", string.Empty); 
                     serviceExecutor.SetServiceDataSource("hrjobfamilydesc", FlowAttribute.flowInOut, "empinauthmoautseco", "cilbojobfamilydesc", "cilbojobfamilydesc", string.Empty); 
                     serviceExecutor.SetServiceDataSource("hrjoblevelshdesc2", FlowAttribute.flowInOut, "empinauthmoautseco", "cilbojobleveldesc", "cilbojobleveldesc", string.Empty); 
                     serviceExecutor.SetServiceDataSource("hrjobtitle", FlowAttribute.flowInOut, "empinauthmoautseco", "cilbojobdesc", "cilbojobdesc", string.Empty); 

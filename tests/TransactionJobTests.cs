@@ -62,5 +62,17 @@ namespace empinauempin.Tests
             Assert.Equal("WP1", Value(screen, "cilboworkplace", "hcilboworkplace"));
             Assert.Equal("MONTHS", Value(screen, "cilboworkexpunitcombo", "hcilboworkexpunitcombo"));
         }
+
+        [Fact]
+        public void ThePositionDefaultSendsTheJobDescriptionApartFromTheJobTitle()
+        {
+            var host = Start("<service name='ei_cpra_srv_tgpws'/>");
+            host.Open("empinauthmoautseco");
+            host.Set("cilbojobdesc", "cilbojobdesc", "Engineer");
+            host.Set("cilbojobdescription", "cilbojobdescription", "Builds bridges");
+            host.Task("x", "empinzaeintspsn");
+            Assert.Equal("Builds bridges", Sent(host, "ei_cpra_srv_tgpws", "hsg", "hrjobdesc"));
+            Assert.Equal("Engineer", Sent(host, "ei_cpra_srv_tgpws", "hsg", "hrjobtitle"));
+        }
     }
 }
